@@ -93,6 +93,12 @@ class ForgroundManager: MonoBehaviour {
 				Destroy(right_forground);
 		}
 	}
+	void OnGUI(){
+		if(_showBushSetting){
+			GUI.skin=_skin;
+			forgroundSetting();
+		}
+	}
 	void forgroundSetting(){
 		GUI.Box(new Rect(bX,bY,bW,bH), "Left side");
 		scrollViewLeftSide = GUI.BeginScrollView(new Rect (offsetXLeft, offsetYLeft, screenBGScrollWidth, screenBGScrollH), scrollViewLeftSide,new Rect (0, 0, 5*thumbW, thumbH));
