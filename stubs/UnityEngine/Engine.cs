@@ -11,6 +11,8 @@ namespace UnityEngine {
 		public static void Reset(){
 			GameObject.Scene.Clear();
 			Resources.Assets.Clear();
+			//no buttons of an earlier frame
+			GUI.NewFrame();
 			GUI.NewFrame();
 		}
 		//takes an object and its children out of the scene: a prefab
