@@ -125,6 +125,7 @@ public static class Program {
 	public static void Command(string line,TextWriter output){
 		string[] a=line.Split(' ',StringSplitOptions.RemoveEmptyEntries);
 		int x,y;
+		GameObject target=a.Length>1?GameObject.Find(a[1]):null;
 		if(a.Length==0)
 			return;
 		if(a[0]=="tap"&&a.Length==3&&int.TryParse(a[1],out x)&&int.TryParse(a[2],out y)){
@@ -132,8 +133,8 @@ public static class Program {
 		}else if(a[0]=="wait"&&a.Length==2&&int.TryParse(a[1],out x)){
 			for(int i=0;i<x;i++)
 				Engine.Frame(null);
-		}else if(a[0]=="send"&&(a.Length==3||a.Length==4)&&GameObject.Find(a[1])){
-			GameObject.Find(a[1]).SendMessage(a[2],a.Length==4?a[3]:null);
+		}else if(a[0]=="send"&&(a.Length==3||a.Length==4)&&target){
+			target.SendMessage(a[2],a.Length==4?a[3]:null);
 		}else if(a[0]=="show"&&a.Length==1){
 			Engine.Frame(null);
 			Engine.Print(output);
