@@ -90,6 +90,13 @@ public class JobsTest {
 		Tap("Show fish #1");
 		Assert.Contains("text \"Hide fish #1\"",Do("show"));
 		Assert.DoesNotContain("hidden",Shown("object \"Black_White_Fish")[0]);
+		//a fish chosen while its slot is hidden comes with it when shown
+		Tap("Hide fish #1");
+		Tap("f20");
+		Assert.EndsWith("hidden",Shown("object \"Blue_Fish_07")[0]);
+		Tap("Show fish #1");
+		Assert.Empty(Shown("object \"Black_White_Fish"));
+		Assert.DoesNotContain("hidden",Shown("object \"Blue_Fish_07")[0]);
 	}
 
 	[Fact]

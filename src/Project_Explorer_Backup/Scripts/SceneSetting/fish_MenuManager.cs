@@ -359,8 +359,9 @@ public class fish_MenuManager : MonoBehaviour {
 			spawn_script _spawnCur=_spawnPointList[CurrentChoosen_topMenuFish].GetComponent<spawn_script>();
 			//top menu
 			topMenuFish_textureShow[CurrentChoosen_topMenuFish].texture=_fishThumbsArr[fish].texture;
-			if(_fishShowingArr[CurrentChoosen_topMenuFish])
-				_spawnCur.changeFishBody(fish);
+			_spawnCur.changeFishBody(fish);
+			if(!_fishShowingArr[CurrentChoosen_topMenuFish])
+				_spawnCur.enableFishBody(false);
 		}
 	}
 	//it will work for choosing fish 
