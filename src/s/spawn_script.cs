@@ -204,10 +204,9 @@ public class spawn_script : MonoBehaviour
 		}
 	}
 	
-	public void createFish (int texture_num)
+	public void createFish (int fishNumber)
 	{
-		int kkk = texture_num;
-		_fishBody = Instantiate(Resources.Load("Fish-Project/Prefabs/" + fishBodiesArr[kkk]) as GameObject, _fishPos,Quaternion.identity) as GameObject;
+		_fishBody = Instantiate(Resources.Load("Fish-Project/Prefabs/" + fishBodiesArr[fishNumber]) as GameObject, _fishPos,Quaternion.identity) as GameObject;
 		
 		_fishTransform = _fishBody.transform;
 		_fishTransform.position = gameObject.transform.position;
