@@ -59,9 +59,6 @@ namespace UnityEngine {
 		public void SetActive(bool value){
 			_active=value;
 		}
-		public GameObject gameObject{
-			get{return this;}
-		}
 		public GUITexture guiTexture{
 			get{return GetComponent<GUITexture>();}
 		}
@@ -116,9 +113,6 @@ namespace UnityEngine {
 		}
 		public Renderer renderer{
 			get{return GetComponent<Renderer>();}
-		}
-		public GUITexture guiTexture{
-			get{return gameObject.guiTexture;}
 		}
 		public T GetComponent<T>() where T:Component{
 			return gameObject.GetComponent<T>();

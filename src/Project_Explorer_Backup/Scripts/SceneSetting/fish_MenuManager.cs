@@ -119,7 +119,6 @@ public class fish_MenuManager : MonoBehaviour {
 	}
 	void resizeFontMenu(float ratioFromTouch){
 		int newWidth=Screen.width;
-		int newHeight=Screen.height;
 
 		bool isGalaxyFormula=false;
 		if(newWidth>1280)
@@ -148,7 +147,6 @@ public class fish_MenuManager : MonoBehaviour {
 		float _menuY=0.84f;
 		float _menuX=0.12f;
 		float _staticX=0.15f;
-		float _staticY=0.15f;
 
 		Vector3 _p2=Vector3.zero;
 		for(int i=0;i<_topFishMenuArr.Length;i++){
@@ -185,10 +183,10 @@ public class fish_MenuManager : MonoBehaviour {
 		Rect _newRect;
 		Vector3 _p3=Vector3.zero;
 		if(isGalaxyFormula){
-			_newRect=new Rect(_returnBTN_texture.pixelInset.x, _returnBTN_texture.pixelInset.y, (int)(_returnBTN_texture.pixelInset.width*1.2f), (float)(int)(_returnBTN_texture.pixelInset.height*1.2f));
+			_newRect=new Rect(_returnBTN_texture.pixelInset.x, _returnBTN_texture.pixelInset.y, (int)(_returnBTN_texture.pixelInset.width*1.2f), (int)(_returnBTN_texture.pixelInset.height*1.2f));
 			_p3=new Vector3(0.76f, 0.5f, 12);
 		}else{
-			_newRect=new Rect(_returnBTN_texture.pixelInset.x, _returnBTN_texture.pixelInset.y, (int)(_returnBTN_texture.pixelInset.width*0.8f), (float)(int)(_returnBTN_texture.pixelInset.height*0.8f));
+			_newRect=new Rect(_returnBTN_texture.pixelInset.x, _returnBTN_texture.pixelInset.y, (int)(_returnBTN_texture.pixelInset.width*0.8f), (int)(_returnBTN_texture.pixelInset.height*0.8f));
 			_p3=new Vector3(0.84f, 0.5f, 12);
 		}
 		_returnBTN_texture.pixelInset=_newRect;
@@ -198,7 +196,6 @@ public class fish_MenuManager : MonoBehaviour {
 		for(int i=0;i<_topFishMenuArr.Length;i++){
 			float _menuY=0.92f;
 			float _menuX=0.12f;
-			float _staticY=0.15f;
 			float _staticX=0.2f;
 			Vector3 _p;
 			if(i<5){
@@ -211,8 +208,7 @@ public class fish_MenuManager : MonoBehaviour {
 			GUITexture _texture=_topFishMenuArr[i].transform.Find("fish").GetComponent<GUITexture>();
 			string _path="Fish-Project/Texture/thumbs/f";
 			_path=_path+_fishtypeArr[i];
-			Texture2D _texis=Resources.Load(_path)as Texture2D;
-			_texture.guiTexture.texture=_texis;
+			_texture.texture=Resources.Load(_path)as Texture2D;
 
 			GUIText _tFont=_topFishMenuArr[i].GetComponent<GUIText>();
 
@@ -222,14 +218,13 @@ public class fish_MenuManager : MonoBehaviour {
 			}else if(!_fishShowingArr[i]){
 				_tFont.text="Show fish #"+_num;
 			}
-			_topFishMenuArr[i].gameObject.SetActive(false);
+			_topFishMenuArr[i].SetActive(false);
 		}
 	}
 	//create all 57 fish thumbs for choosing fish
 	void createFishThumbsFirstTime(){
 		int eachRow=6;
 		int newWidth=Screen.width;
-		int newHeight=Screen.height;
 		bool isGalaxy=false;
 		if(newWidth>1280)
 			isGalaxy=true;
