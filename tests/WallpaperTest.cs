@@ -1,4 +1,4 @@
-// Each job from the start, by taps at the rects that `show` prints, as a user runs it.
+// What the wallpaper does, from the start, by taps at the rects that `show` prints, as a user runs it.
 using System;
 using System.IO;
 using System.Linq;
@@ -9,8 +9,8 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization=true)]
 
-public class JobsTest {
-	public JobsTest(){
+public class WallpaperTest {
+	public WallpaperTest(){
 		Program.Load();
 	}
 	static string Do(string command){
